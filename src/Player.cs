@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// Marks the player's object.
+public class Player : MonoBehaviour {
+}
