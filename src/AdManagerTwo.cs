@@ -31,6 +31,7 @@ public class AdManagerTwo : MonoBehaviour
 		options.resultCallback = AdCallbackhandler;
 		if (Advertisement.IsReady(zone))
 		{
+			MenuManager.isGameFinish = false;
 			Advertisement.Show(zone,options);
 		}
 		else

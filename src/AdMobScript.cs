@@ -36,6 +36,8 @@ public class AdMobScript : MonoBehaviour{
 		if (MenuManager.isGameFinish) {
 						if (this.interstitial.IsLoaded ()) {
 								this.interstitial.Show ();
+								MenuManager.isGameFinish = false;
+								RequestInterstitial ();
 						} else {
 								// If not loaded, the flag is cleared and no interstitial is shown
 								// for this finish.

@@ -22,6 +22,12 @@ namespace GoogleMobileAds.Api
 		public InterstitialAd(string adUnitId) => this.adUnitId = adUnitId;
 		public void LoadAd(AdRequest request) => loaded = !NoneToBeHad;
 		public bool IsLoaded() => loaded;
-		public void Show() => Console.WriteLine("Showing interstitial " + adUnitId);
+
+		// A shown interstitial is used up.
+		public void Show()
+		{
+			loaded = false;
+			Console.WriteLine("Showing interstitial " + adUnitId);
+		}
 	}
 }

@@ -115,7 +115,7 @@ public class JobTests
 		Assert.Contains("AdMobScript is kept across scenes", Output(() => adMob.gameObject.SendMessage("Start")));
 		MenuManager.isGameFinish = finished;
 		Assert.Equal(shown, Output(adMob.ShowInit).StartsWith("Showing interstitial"));
-		Assert.Equal(shown, MenuManager.isGameFinish);
+		Assert.False(MenuManager.isGameFinish);
 	}
 
 	[Theory]
