@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 // The scripts share static state, so every test is in this one class, which runs them one at a time.
-public class JobTests
+public class GameTests
 {
 	static T Make<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
